@@ -1,0 +1,30 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlTypes;
+using System.Data.SqlClient;
+using MSD;
+
+namespace TransferDataBase
+{
+    public partial class frmNomreh : Form
+    {
+        public frmNomreh()
+        {
+            InitializeComponent();
+        }
+        
+        private void frmNomreh_Load(object sender, EventArgs e)
+        {
+            // Marks pair with dates by equal ID, so a mark appears only when DarsSabtDate has a
+            // row with the same Id. The connection closes only after the reader is fully loaded.
+            SqlCommand cmd1 = new SqlCommand("Select n.ID,n.Nomreh,d.date,n.studentID_FK,n.subDarsID_FK,d.classID_FK,d.darsID_FK,d.nomrehBaseID_FK  from Nomreh_DarsClass n Inner join DarsSabtDate d on n.ID=d.Id", new MessageConnection().mc);
+            System.Data.DataTable dt = new System.Data.DataTable();
+            cmd1.Connection.Open();
+            dt.Load(cmd1.ExecuteReader());
+            cmd1.Connection.Close();
+            dataGridView1.DataSource = dt;
+        }
+    }
+}

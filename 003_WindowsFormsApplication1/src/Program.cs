@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
+namespace WindowsFormsApplication1
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // This must run before the first window is created, or it throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Blocks until the main form closes.
+            Application.Run (new Form1());
+        }
+    }
+}
