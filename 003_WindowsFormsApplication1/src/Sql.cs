@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using MSD;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 using System.Windows.Forms.VisualStyles;
