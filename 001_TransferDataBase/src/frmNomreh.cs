@@ -17,9 +17,9 @@ namespace TransferDataBase
         
         private void frmNomreh_Load(object sender, EventArgs e)
         {
-            // Marks pair with dates by equal ID, so a mark appears only when DarsSabtDate has a
-            // row with the same Id. The connection closes only after the reader is fully loaded.
-            SqlCommand cmd1 = new SqlCommand("Select n.ID,n.Nomreh,d.date,n.studentID_FK,n.subDarsID_FK,d.classID_FK,d.darsID_FK,d.nomrehBaseID_FK  from Nomreh_DarsClass n Inner join DarsSabtDate d on n.ID=d.Id", new MessageConnection().mc);
+            // Each mark pairs with the date row it was recorded on. The connection closes only
+            // after the reader is fully loaded.
+            SqlCommand cmd1 = new SqlCommand("Select n.ID,n.Nomreh,d.date,n.studentID_FK,n.subDarsID_FK,d.classID_FK,d.darsID_FK,d.nomrehBaseID_FK  from Nomreh_DarsClass n Inner join DarsSabtDate d on n.darsSabtDateID_FK=d.Id", new MessageConnection().mc);
             System.Data.DataTable dt = new System.Data.DataTable();
             cmd1.Connection.Open();
             dt.Load(cmd1.ExecuteReader());

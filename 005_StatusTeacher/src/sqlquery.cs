@@ -65,7 +65,7 @@ namespace StatusTeacher
             string query = "Create View [dbo].[VW_Data]" +
                 "AS" +
                 " Select" +
-                " C.ID'Cid',C.Class,b.Base,S.ID'Sid',S.Family+' '+S.Name'Sfn',S.FatherName,S.MelliCode,s.StudentID ,N.Nomreh,D.[date],M.darsName,T.ID'Tid',T.Family+' '+T.Name'Tfn',Ds.darsVahed" +
+                " C.ID'Cid',C.Class,b.Base,S.ID'Sid',S.Family+' '+S.Name'Sfn',S.FatherName,S.MelliCode,s.StudentID ,N.Nomreh,D.[date],M.darsName,T.ID'Tid',T.Family+' '+T.Name'Tfn',T.Gender'TGender',Ds.darsVahed" +
                 " From" +
                 " Base b" +
                 " inner join Class C" +
