@@ -36,4 +36,22 @@ public class PartTests
         Assert.Equal("1403/10/01", UserDefinedFunctions.GetPersianDateValue(new DateTime(2024, 12, 21)).Value);
         Assert.Equal("1403/08/30", UserDefinedFunctions.GetPersianDateValue(new DateTime(2024, 11, 20)).Value);
     }
+
+    [Fact]
+    public void ErrorLogStartsAgainPastTwoHundredKilobytes()
+    {
+        string log = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "error.log");
+        System.IO.File.WriteAllText(log, new string('x', 204800));
+        try
+        {
+            throw new InvalidOperationException("lock failed");
+        }
+        catch (Exception ex)
+        {
+            new PrineLio.clsErrorLog().ErrorLog(ex, "Prinelio Lock");
+        }
+        string text = System.IO.File.ReadAllText(log);
+        System.IO.File.Delete(log);
+        Assert.StartsWith("Error Source: tests\r\nSender Name: Prinelio Lock\r\nError Message: lock failed", text);
+    }
 }

@@ -42,7 +42,7 @@ public class StartTests
         config.insConfig("a.jpg", "/backups");
         config.upConfig("b.png");
         config.selectAllConfig();
-        Assert.Equal(1, config.dvConfig.Count);
+        Assert.Single(config.dvConfig);
         Assert.Equal("b.png", config.dvConfig[0]["BackgroundPic"]);
         Assert.Equal("/backups", config.dvConfig[0]["BackupPath"]);
     }
