@@ -9,7 +9,7 @@ using Xunit;
 
 public class FormTests
 {
-    static Control Find(Control form, string name)
+    internal static Control Find(Control form, string name)
     {
         return form.Controls.Find(name, true)[0];
     }

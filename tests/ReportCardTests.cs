@@ -7,11 +7,6 @@ using Xunit;
 
 public class ReportCardTests
 {
-    static Control Find(Control form, string name)
-    {
-        return form.Controls.Find(name, true)[0];
-    }
-
     [Fact]
     public void ReportCardsOfAClassFromTheMainWindow()
     {
@@ -26,17 +21,17 @@ public class ReportCardTests
             File.Delete("print.txt");
             Form2 main = new Form2();
             main.Show();
-            ((Button)Find(main, "btnKarname")).PerformClick();
+            ((Button)FormTests.Find(main, "btnKarname")).PerformClick();
             Form form1 = Application.OpenForms.OfType<WindowsFormsApplication1.Form1>().Last();
-            ListBox classes = (ListBox)Find(form1, "lstClass");
+            ListBox classes = (ListBox)FormTests.Find(form1, "lstClass");
             Assert.Equal(new[] { "کلاس:10/2", "کلاس:10/3" }, classes.Items.Cast<string>());
 
             classes.SelectedIndex = 0;
-            CheckedListBox students = (CheckedListBox)Find(form1, "clstStudent");
+            CheckedListBox students = (CheckedListBox)FormTests.Find(form1, "clstStudent");
             Assert.Equal(new[] { "چاپ همه...", "احمدی علی", "رضایی رضا" }, students.Items.Cast<string>());
 
             students.SetItemChecked(1, true);
-            string card = ((StiViewerControl)Find(form1, "stiReport")).Report.RenderedText;
+            string card = ((StiViewerControl)FormTests.Find(form1, "stiReport")).Report.RenderedText;
             Assert.Contains("احمدی علی", card);
             Assert.Contains("ریاضی | 15.33 | 14.67 | 16.67 | 2 | 3 | 0.66 | ", card);
 

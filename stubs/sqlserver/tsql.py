@@ -213,16 +213,11 @@ def translate(toks, var):
     return ' '.join(out)
 
 
-def select_names(toks):
-    """The column names of a SELECT as written, or None where a * leaves them to the tables."""
-    i = 1
-    while i < len(toks) and kw(toks[i], 'distinct', 'all'):
-        i += 1
-    items, cur, depth, case = [], [], 0, 0
-    for t in toks[i:]:
-        if depth == 0 and case == 0 and kw(t, 'from', 'into', 'where', 'group', 'order', 'having',
-                                           'union', 'except', 'intersect'):
-            break
+def select_list_end(toks, i):
+    """Where the select list that starts at toks[i] ends: at its FROM, INTO, WHERE and so on."""
+    depth = case = 0
+    for k in range(i, len(toks)):
+        t = toks[k]
         if op(t, '('):
             depth += 1
         elif op(t, ')'):
@@ -231,12 +226,18 @@ def select_names(toks):
             case += 1
         elif kw(t, 'end'):
             case -= 1
-        if depth == 0 and op(t, ','):
-            items.append(cur)
-            cur = []
-        else:
-            cur.append(t)
-    items.append(cur)
+        elif depth == 0 and case == 0 and kw(t, 'from', 'into', 'where', 'group', 'order', 'having',
+                                             'union', 'except', 'intersect'):
+            return k
+    return len(toks)
+
+
+def select_names(toks):
+    """The column names of a SELECT as written, or None where a * leaves them to the tables."""
+    i = 1
+    while i < len(toks) and kw(toks[i], 'distinct', 'all'):
+        i += 1
+    items = split_commas(toks[i:select_list_end(toks, i)])
     names = []
     for item in items:
         if not item or op(item[-1], '*'):
@@ -344,20 +345,7 @@ def parse_statement(toks, i):
     if head == 'select' and nxt is not None and nxt.kind == 'var' and op(toks[i + 2], '='):
         j = boundary(toks, i, 'select')
         body = toks[i + 1:j]
-        k, depth, case = 0, 0, 0
-        while k < len(body):
-            x = body[k]
-            if op(x, '('):
-                depth += 1
-            elif op(x, ')'):
-                depth -= 1
-            elif kw(x, 'case'):
-                case += 1
-            elif kw(x, 'end'):
-                case -= 1
-            elif depth == 0 and case == 0 and kw(x, 'from', 'where', 'group', 'order', 'having'):
-                break
-            k += 1
+        k = select_list_end(body, 0)
         items = [(p[0].val, p[2:]) for p in split_commas(body[:k])]
         return ('selassign', items, body[k:]), j
     if head == 'return':
