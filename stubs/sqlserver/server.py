@@ -19,7 +19,6 @@ import sys
 import threading
 
 import psycopg2
-import psycopg2.extensions
 
 import tsql
 
@@ -32,7 +31,7 @@ MASTER_SETUP = """CREATE SCHEMA sys;
 CREATE TABLE sys.dm_exec_requests (session_id integer, command varchar(32), percent_complete real);"""
 GENERATION = {}     # database -> count of restores, so that sessions know to reconnect
 SINGLE_USER = {}    # database -> the session that holds it alone
-LOCK = threading.Lock()
+RESTORING = threading.Lock()
 SPIDS = iter(range(51, 1 << 15))
 SELECT, INSERT, DELETE, UPDATE = 0xC1, 0xC3, 0xC4, 0xC5
 ERRORS = {'42P01': 208, '42703': 207, '42883': 4121, '23505': 2627, '23503': 547, '42P07': 2714,
@@ -59,10 +58,11 @@ def db_exists(name):
     return bool(admin('SELECT 1 FROM pg_database WHERE datname = %s', (name.lower(),)))
 
 
-def create_database(name):
+def create_database(name, setup=True):
     admin('CREATE DATABASE %s TEMPLATE template0 ENCODING \'UTF8\' LC_COLLATE \'C\' LC_CTYPE \'C\''
           % tsql.qname(name))
-    admin(SETUP + (MASTER_SETUP if name.lower() == 'master' else ''), db=name)
+    if setup:
+        admin(SETUP + (MASTER_SETUP if name.lower() == 'master' else ''), db=name)
 
 
 def sql_literal(v):
@@ -356,12 +356,11 @@ class Session(object):
               (name, mine))
 
     def request(self, command, run):
-        rows = admin('INSERT INTO sys.dm_exec_requests VALUES (%s, %s, 0) RETURNING ctid', (self.spid, command),
-                     db='master')
+        admin('INSERT INTO sys.dm_exec_requests VALUES (%s, %s, 0)', (self.spid, command), db='master')
         try:
             return run()
         finally:
-            admin('DELETE FROM sys.dm_exec_requests WHERE ctid = %s', (rows[0][0],), db='master')
+            admin('DELETE FROM sys.dm_exec_requests WHERE session_id = %s', (self.spid,), db='master')
 
     def tool(self, args, path):
         result = subprocess.run([os.path.join(PGBIN, args[0]), '-h', PG['host'], '-p', str(PG['port']),
@@ -384,11 +383,10 @@ class Session(object):
             raise tsql.TsqlError('Exclusive access could not be obtained because the database is in use.', 3101)
 
         def run():
-            with LOCK:
+            with RESTORING:
                 GENERATION[name] = GENERATION.get(name, 0) + 1
                 admin('DROP DATABASE IF EXISTS %s WITH (FORCE)' % tsql.qname(name))
-                admin('CREATE DATABASE %s TEMPLATE template0 ENCODING \'UTF8\' LC_COLLATE \'C\' LC_CTYPE \'C\''
-                      % tsql.qname(name))
+                create_database(name, setup=False)
                 self.tool(['pg_restore', '-d', name, path], path)
                 SINGLE_USER.pop(name, None)
         self.request('RESTORE DATABASE', run)
@@ -454,7 +452,7 @@ def result_set(names, description, rows):
             if d.precision and d.precision <= 38:
                 precision, scale = d.precision, d.scale
             else:
-                precision, scale = 38, min(12, max([-v.as_tuple().exponent for v in values if v is not None] or [0]))
+                precision, scale = 38, min(12, max([0] + [-v.as_tuple().exponent for v in values if v is not None]))
             info = bytes([0x6A, 17, precision, scale])
             writers.append(lambda v, scale=scale: b'\x11' + (b'\x01' if v >= 0 else b'\x00') + int(
                 abs(v).scaleb(scale).to_integral_value(decimal.ROUND_HALF_UP)).to_bytes(16, 'little'))
@@ -478,7 +476,8 @@ def result_set(names, description, rows):
             writers.append(lambda v, big=big: (plp if big else varbytes)(str(v).encode('utf-16le')))
         nulls = {0x26: b'\x00', 0x68: b'\x00', 0x6D: b'\x00', 0x6A: b'\x00', 0x6F: b'\x00'}
         null = nulls.get(info[0], b'\xff' * 8 if info[1:3] == b'\xff\xff' else b'\xff\xff')
-        writers[-1] = (lambda w, null: lambda v: null if v is None else w(v))(writers[-1], null)
+        plain = writers.pop()
+        writers.append(lambda v, plain=plain, null=null: null if v is None else plain(v))
         meta += struct.pack('<IH', 0, 0x0009) + info + bvarchar(names[k])
     out = meta
     for r in rows:
