@@ -261,8 +261,7 @@ class Session(object):
 
     def create(self, toks):
         what = toks[1].val
-        i = 4 if toks[2].val.lower() == 'dbo' and tsql.op(toks[3], '.') else 2
-        name = toks[i].val.lower()
+        name, i = tsql.created_name(toks)
         if what == 'database':
             if db_exists(name):
                 raise tsql.TsqlError("Database '%s' already exists. Choose a different database name." % name, 1801)

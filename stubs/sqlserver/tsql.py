@@ -361,14 +361,16 @@ def parse_statement(toks, i):
 
 # Routines
 
+def created_name(toks):
+    """CREATE X [dbo.]name: (the name in lower case, the index after it)."""
+    i = 4 if toks[2].val.lower() == 'dbo' and op(toks[3], '.') else 2
+    return toks[i].val.lower(), i + 1
+
+
 def routine_header(toks):
     """CREATE PROC|FUNCTION name params ...: (kind, name, params, index after the parameters)."""
     kind = 'function' if toks[1].val == 'function' else 'proc'
-    i = 2
-    if toks[i].val.lower() == 'dbo' and op(toks[i + 1], '.'):
-        i += 2
-    name = toks[i].val.lower()
-    i += 1
+    name, i = created_name(toks)
     paren = op(toks[i], '(')
     if paren:
         end = close_paren(toks, i)
@@ -482,14 +484,11 @@ class PlpgsqlWriter(object):
 
 def table_sql(toks):
     """CREATE TABLE as PostgreSQL: (sql, column names as written)."""
-    i = 2
-    if toks[i].val.lower() == 'dbo' and op(toks[i + 1], '.'):
-        i += 2
-    name = toks[i].val
-    end = close_paren(toks, i + 1)
+    name, i = created_name(toks)
+    end = close_paren(toks, i)
     cols, names = [], []
     no_var = lambda v: fail('Must declare the scalar variable "%s".' % v, 137)
-    for part in split_commas(toks[i + 2:end]):
+    for part in split_commas(toks[i + 1:end]):
         if kw(part[0], 'constraint', 'primary', 'foreign', 'unique', 'check'):
             cols.append(translate(part, no_var))
             continue
