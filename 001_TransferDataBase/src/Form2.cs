@@ -35,9 +35,10 @@ namespace TransferDataBase
         void ShowBackground()
         {
             config.selectAllConfig();
-            if (config.dvConfig.Count > 0 && File.Exists(config.dvConfig[0]["BackgroundPic"].ToString()))
+            string picture = config.dvConfig.Count > 0 ? config.dvConfig[0]["BackgroundPic"].ToString() : "";
+            if (File.Exists(picture))
             {
-                BackgroundImage = Image.FromFile(config.dvConfig[0]["BackgroundPic"].ToString());
+                BackgroundImage = Image.FromFile(picture);
                 BackgroundImageLayout = ImageLayout.Stretch;
             }
         }
