@@ -46,6 +46,8 @@ public class FormTests
         DataTable expected = Db.Query(Db.Mata1, @"select n.ID, d.date from Nomreh_DarsClass n
             inner join darsSabtDate d on d.ID = n.darsSabtDateID_FK");
         Assert.Equal(5, shown.Rows.Count);
+        Assert.Equal(new[] { "ID", "Nomreh", "date", "studentID_FK", "subDarsID_FK", "classID_FK", "darsID_FK", "nomrehBaseID_FK" },
+            shown.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         foreach (DataRow row in expected.Rows)
             Assert.Equal(row["date"], shown.Select("ID = " + row["ID"])[0]["date"]);
         grades.Close();

@@ -66,7 +66,9 @@ public class RoutineTests
         row = Bands("sp_Status_Study_RoundUP_Pension", "@Studyname", "ریاضی", "@StartDate", "1403/08/10", "@EndDate", "1403/10/15", "@Base", "10").Select("Class = '2'")[0];
         Assert.Equal(new object[] { 2, 0, 1, 1, 16.50m }, new[] { row["TN"], row["A"], row["B"], row["C"], row["avreg"] });
 
-        Assert.Equal("ریاضی", Db.Query(Db.Mata1, "select * from Udf_dars_Base(N'10')").Rows[0]["darsName"]);
+        DataTable lessons = Db.Query(Db.Mata1, "select * from Udf_dars_Base(N'10')");
+        Assert.Equal("darsName", lessons.Columns[0].ColumnName);
+        Assert.Equal("ریاضی", lessons.Rows[0][0]);
         // The last grade of the range, put into an int: 14.67 becomes 14.
         Assert.Equal(14, Db.Query(Db.Mata1, @"select dbo.Udf_Nomreh_End(N'ریاضی', N'1403/10/15', N'10', N'2', Tid, Sid)
             from VW_Data where Sfn = N'احمدی علی' and date = N'1403/10/15'").Rows[0][0]);

@@ -84,6 +84,11 @@ def is_name(t):
     return t is not None and (t.kind == 'name' or (t.kind == 'word' and t.val not in KEYWORDS))
 
 
+def written(t):
+    """A name token in the case the T-SQL wrote it."""
+    return t.text if t.kind == 'word' else t.val
+
+
 def qname(name):
     return '"%s"' % name.lower().replace('"', '""')
 
@@ -244,7 +249,7 @@ def select_names(toks):
             return None
         last = item[-1]
         if (last.kind == 'str' and len(item) > 1) or is_name(last):
-            names.append(last.val)
+            names.append(written(last))
         else:
             names.append('')
     return names
@@ -503,7 +508,7 @@ def table_sql(toks):
                 j = next((k for k in range(1, len(rest)) if kw(rest[k], 'identity')), len(rest))
                 text.append(translate(rest[:j], no_var))
                 rest = rest[j:]
-        names.append(part[0].val)
+        names.append(written(part[0]))
         cols.append(' '.join([qname(part[0].val), typ] + text))
     return 'CREATE TABLE %s (%s)' % (qname(name), ', '.join(cols)), names
 
