@@ -40,6 +40,7 @@ public class ReportCardTests
             Assert.Equal(3, printed.Length);
             Assert.Contains("احمدی علی", printed[0]);
             Assert.Contains("ریاضی | 18.00 | 19.00 | 16.67 | 1 | 1 |  | -1", printed[1]);
+            Assert.Contains("از تاریخ " + FormTests.Find(form1, "pdpc").Text + " تا تاریخ " + FormTests.Find(form1, "pdpd").Text, printed[1]);
             form1.Close();
             main.Close();
         }

@@ -202,6 +202,7 @@ namespace WindowsFormsApplication1
                     stiReport1["ta"] = pdpa.Value.ToString("YYYY/MM/dd");
                     stiReport1["tb"] = pdpb.Value.ToString("YYYY/MM/dd");
                     stiReport1["tc"] = pdpc.Value.ToString("YYYY/MM/dd");
+                    stiReport1["td"] = pdpd.Value.ToString("YYYY/MM/dd");
                     stiReport1["txtMessage"] = rtxtMessag.Text;
                     // Print(false) sends the report without showing a print dialog. This keeps the
                     // loop from stopping at each student.
