@@ -11,8 +11,8 @@ public class ReportCardTests
     public void ReportCardsOfAClassFromTheMainWindow()
     {
         Db.School();
-        // Form1 writes Karname.xml and reads TTkarname.mrt in the working folder, and the report
-        // reads Karname.xml beside the executable: as where the program runs, they are one folder.
+        // Form1 reads TTkarname.mrt and writes Karname.xml beside the executable, and the printer
+        // writes print.txt in the working folder: as where the program runs, they are one folder.
         string tests = Directory.GetCurrentDirectory(), folder = Application.StartupPath;
         File.Copy("TTkarname.mrt", Path.Combine(folder, "TTkarname.mrt"), true);
         Directory.SetCurrentDirectory(folder);

@@ -62,9 +62,10 @@ public class RoutineTests
         Assert.Equal(new object[] { 0, 2, 2, 16.50m }, new[] { row["A"], row["B"], row["C"], row["avreg"] });
 
         // Each grade of 1403/08/10 is averaged with the same student's grade of 1403/10/15, whole
-        // points: (15 + 14) / 2 and (18 + 19) / 2.
+        // points: (15 + 14) / 2 and (18 + 13) / 2; the average is of those too.
+        Db.Query(Db.Mata1, "update Nomreh_DarsClass set Nomreh = 13 where Nomreh = 19");
         row = Bands("sp_Status_Study_RoundUP_Pension", "@Studyname", "ریاضی", "@StartDate", "1403/08/10", "@EndDate", "1403/10/15", "@Base", "10").Select("Class = '2'")[0];
-        Assert.Equal(new object[] { 2, 0, 1, 1, 16.50m }, new[] { row["TN"], row["A"], row["B"], row["C"], row["avreg"] });
+        Assert.Equal(new object[] { 2, 0, 1, 1, 15.00m }, new[] { row["TN"], row["A"], row["B"], row["C"], row["avreg"] });
 
         DataTable lessons = Db.Query(Db.Mata1, "select * from Udf_dars_Base(N'10')");
         Assert.Equal("darsName", lessons.Columns[0].ColumnName);

@@ -17,17 +17,20 @@ namespace TransferDataBase
             Application.SetCompatibleTextRenderingDefault(false);
             // Any failure in the attach step, including a database already attached, is swallowed
             // so startup still reaches the licence check.
+            SqlCommand sql = new SqlCommand("EXEC sp_attach_db @dbname = N'Mata1', @filename1 = @filename1,@filename2 = @filename2", new SqlConnection(@"Data Source=.\SQLEXPRESS;Initial Catalog=master;Integrated Security=True"));
             try
             {
-                SqlCommand sql = new SqlCommand("EXEC sp_attach_db @dbname = N'Mata1', @filename1 = @filename1,@filename2 = @filename2", new SqlConnection(@"Data Source=.\SQLEXPRESS;Initial Catalog=master;Integrated Security=True"));
                 // Both files are expected beside the executable.
                 sql.Parameters.AddWithValue("@filename1", Application.StartupPath + "\\Mata1.mdf");
                 sql.Parameters.AddWithValue("@filename2", Application.StartupPath + "\\Mata1.ldf");
                 sql.Connection.Open();
                 sql.ExecuteNonQuery();
-                sql.Connection.Close();
             }
             catch (Exception){}
+            finally
+            {
+                sql.Connection.Close();
+            }
 
             clsConfig c = new clsConfig();
             if (c.checkLock(clsConfig.selectLockNumber(), clsStatics.handle))

@@ -22,8 +22,14 @@ namespace TransferDataBase
             SqlCommand cmd1 = new SqlCommand("Select n.ID,n.Nomreh,d.date,n.studentID_FK,n.subDarsID_FK,d.classID_FK,d.darsID_FK,d.nomrehBaseID_FK  from Nomreh_DarsClass n Inner join DarsSabtDate d on n.darsSabtDateID_FK=d.Id", new MessageConnection().mc);
             System.Data.DataTable dt = new System.Data.DataTable();
             cmd1.Connection.Open();
-            dt.Load(cmd1.ExecuteReader());
-            cmd1.Connection.Close();
+            try
+            {
+                dt.Load(cmd1.ExecuteReader());
+            }
+            finally
+            {
+                cmd1.Connection.Close();
+            }
             dataGridView1.DataSource = dt;
         }
     }

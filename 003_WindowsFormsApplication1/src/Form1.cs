@@ -23,6 +23,7 @@ namespace WindowsFormsApplication1
 
         string pa = string.Empty;
         string pb = string.Empty;
+        string cls = "";
         public Form1()
         {
             InitializeComponent();
@@ -89,7 +90,7 @@ namespace WindowsFormsApplication1
 
             clstStudent.Items.Clear();
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            string cls = "";
+            cls = "";
             
             // The text after the first colon is rejoined with its colons dropped. For example,
             // "کلاس:10/2" leaves "10/2".
@@ -163,7 +164,7 @@ namespace WindowsFormsApplication1
                     sqlConnection1.ConnectionString = new MessageConnection().SimpleConnectionString;
 
                     sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0].ToString();
-                    sdaKarname.SelectCommand.Parameters["@Class"].Value = sName[1].ToString();
+                    sdaKarname.SelectCommand.Parameters["@Class"].Value = cls;
                     sdaKarname.SelectCommand.Parameters["@Name"].Value = clstStudent.Items[i].ToString();
                     sdaKarname.SelectCommand.Parameters["@Datea"].Value = pdpa.Value.ToString("YYYY/MM/dd");
                     sdaKarname.SelectCommand.Parameters["@Dateb"].Value = pdpb.Value.ToString("YYYY/MM/dd");
@@ -176,13 +177,13 @@ namespace WindowsFormsApplication1
                     // The table mapping on sdaKarname puts the procedure's result into the
                     // Usp_Comparative table of dsKarname.
                     sdaKarname.Fill(dsKarname1);
-                    // The report reads Karname.xml from Application.StartupPath. This write and
-                    // that path have to refer to the same file for the report to see fresh data.
-                    dsKarname1.WriteXml("Karname.xml");
+                    // The report reads Karname.xml from Application.StartupPath, so it is written
+                    // there, whatever the working folder.
+                    dsKarname1.WriteXml(Application.StartupPath + "\\Karname.xml");
 
                     // The template is reloaded for every student, so each report starts from the
                     // file instead of from the previous student's state.
-                    stiReport1.Load("TTkarname.mrt");
+                    stiReport1.Load(Application.StartupPath + "\\TTkarname.mrt");
                     stiReport1["@Name"] = clstStudent.Items[i].ToString();
                     // The template's own connections are dropped, and both SQL and XML sources are
                     // registered under the name "Connection".
@@ -216,7 +217,7 @@ namespace WindowsFormsApplication1
                 sqlConnection1.ConnectionString = new MessageConnection().SimpleConnectionString;
 
                 sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0].ToString();
-                sdaKarname.SelectCommand.Parameters["@Class"].Value = sName[1].ToString();
+                sdaKarname.SelectCommand.Parameters["@Class"].Value = cls;
                 sdaKarname.SelectCommand.Parameters["@Name"].Value = clstStudent.Items[e.Index].ToString();
                 sdaKarname.SelectCommand.Parameters["@Datea"].Value = pdpa.Value.ToString("YYYY/MM/dd");
                 sdaKarname.SelectCommand.Parameters["@Dateb"].Value = pdpb.Value.ToString("YYYY/MM/dd");
@@ -225,9 +226,9 @@ namespace WindowsFormsApplication1
 
                 sdaKarname.SelectCommand.CommandTimeout = 900000;
                 sdaKarname.Fill(dsKarname1);
-                dsKarname1.WriteXml("Karname.xml");
+                dsKarname1.WriteXml(Application.StartupPath + "\\Karname.xml");
 
-                stiReport1.Load("TTkarname.mrt");
+                stiReport1.Load(Application.StartupPath + "\\TTkarname.mrt");
                 stiReport1["@Name"] = clstStudent.Items[e.Index].ToString();
                 stiReport1.Dictionary.Databases.Clear();
                 stiReport1.Dictionary.Databases.Add(new Stimulsoft.Report.Dictionary.StiSqlDatabase("Connection", new MessageConnection().SimpleConnectionString));

@@ -365,7 +365,7 @@ namespace stautesStudy
 " between @pp and @qq then 1 end) as H" +
 
 
-    ", CONVERT(Decimal(20,2),Avg(Convert(float,dbo.Udf_Karname_Sumdown(Nomreh))))avreg " +
+    ", CONVERT(Decimal(20,2),Avg((Convert(float,dbo.Udf_Karname_Sumdown(Nomreh))+Convert(float,dbo.Udf_Karname_Sumdown(dbo.Udf_Nomreh_End(v.darsName,@EndDate,v.Base,v.Class,v.Tid,v.Sid))))/2))avreg " +
 
 
 
