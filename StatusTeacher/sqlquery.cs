@@ -27,7 +27,7 @@ namespace StatusTeacher
 
         //UDF FUNCTION
 
-        public void UDF_Teacher_Name()
+        public void UDF_Class_Base()
         {
             // Creates UDF_Class_Base, which returns one column, Class, built as base name, '/',
             // class name.

@@ -22,7 +22,7 @@ namespace TransferDataBase
             // The report cards and the statistics read these views, functions and procedures.
             StatusTeacher.sqlquery teacher = new StatusTeacher.sqlquery();
             teacher.Vw_Data();
-            teacher.UDF_Teacher_Name();
+            teacher.UDF_Class_Base();
             teacher.USP_Status_Teacher();
             stautesStudy.Sqlquery study = new stautesStudy.Sqlquery();
             study.Udf_dars_Base();

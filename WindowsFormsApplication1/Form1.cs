@@ -55,15 +55,15 @@ namespace WindowsFormsApplication1
 
             // em is built here, but nothing shown reads it.
             em = p.GetYear(DateTime.Now) + @"/" + ma + @"/" + mb;
-            // These Sql calls run before UDF_Class_Base() is queried below, so they must stay
-            // ahead of that query.
-            sq.Udf_bn();
-            sq.Udf_bns();
-            sq.Udf_ran_dars();
-            sq.Usp_Karname();
-            sq.Usp_Name_Class();
-            sq.UDF_Class_Base();
-            sq.Usp_Karnames();
+            // Installs the report card's routines. UDF_Class_Base(), queried below, is one of the
+            // StatusTeacher routines that Form2 installs.
+            sq.Usp_Photo();
+            sq.Udf_Roshd();
+            sq.Usp_Comparative();
+            sq.Udf_Oft();
+            sq.Udf_ran_Comparativ();
+            sq.Udf_ran_ComparativBase();
+            sq.Udf_ran_ComparativClass();
             // Each row becomes one list item prefixed with "کلاس:". The selection handler splits
             // on that colon, so the prefix and the separator must match.
             SqlCommand cmd = new SqlCommand("Select * From UDF_Class_Base() order by 1", m.ConnectionData);

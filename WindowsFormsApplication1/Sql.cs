@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1
                 cmd.Connection.Close();
             }
         }
-        public void Udf_bn()
+        public void Usp_Photo()
         {
             
             // Matches a student when the family name, a single space and the given name equal
@@ -55,7 +55,7 @@ namespace WindowsFormsApplication1
 	                " end");
         
         }
-        public void Udf_bns()
+        public void Udf_Roshd()
         {
             // Returns the difference as text only when @a exceeds @b, and '0' when they are equal.
             // When @a is less than @b it returns NULL. Example: 17.50 and 15.25 give '2.25'.
@@ -66,7 +66,7 @@ namespace WindowsFormsApplication1
                     "if @a=@b set @n='0' "+
                      "return @n END");
         }
-        public void Usp_Karname()
+        public void Udf_Oft()
         {
             // Mirrors Udf_Roshd. It returns the negative difference when @a is below @b, and '0'
             // when equal. When @a exceeds @b it returns NULL. Example: 15.00 and 17.50 give
@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
                     "if @a=@b set @n='0'"+
                     " return @n END");
         }
-        public void Udf_ran_dars()
+        public void Usp_Comparative()
         {
         
             // Returns one row per subject for the student whose Sfn equals @Name. avg1 covers
@@ -124,7 +124,7 @@ namespace WindowsFormsApplication1
 
 
         }
-        public void Usp_Name_Class()
+        public void Udf_ran_Comparativ()
         {
             // Ranks every single grade row, not per-student averages, from highest down. Equal
             // grades share a rank and leave a gap after it. When the student has several rows, @a
@@ -152,7 +152,7 @@ namespace WindowsFormsApplication1
                      " end");
         
         }
-        public void UDF_Class_Base()
+        public void Udf_ran_ComparativBase()
         {
             
             // Same ranking as Udf_ran_Comparativ, but across the whole grade (Base) with no class
@@ -177,7 +177,7 @@ namespace WindowsFormsApplication1
                        " end");
         
         }
-        public void Usp_Karnames()
+        public void Udf_ran_ComparativClass()
         {
             
             // Class-level ranking that Usp_Comparative uses as RanClass. It takes the same
