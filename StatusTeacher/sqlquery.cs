@@ -4,7 +4,7 @@ namespace StatusTeacher
 {
     class sqlquery
     {
-        public void Excute(string query)
+        public void Execute(string query)
         {
             // Every call opens its own connection to the Mata1 catalog on the local SQLEXPRESS
             // instance.
@@ -31,7 +31,7 @@ namespace StatusTeacher
         {
             // Creates UDF_Class_Base, which returns one column, Class, built as base name, '/',
             // class name.
-            this.Excute("CREATE Function [dbo].[UDF_Class_Base] ()Returns Table AS Return " +
+            this.Execute("CREATE Function [dbo].[UDF_Class_Base] ()Returns Table AS Return " +
             " Select " +
             " b.Base+'/'+c.Class'Class'From Class c" +
             " Inner Join Base b on c.Base=b.ID");
@@ -45,7 +45,7 @@ namespace StatusTeacher
             // order. TS counts distinct students and TN counts grades, per teacher, subject, base,
             // class and gender. The average is cast to decimal(4,2), which holds values up to
             // 99.99.
-            this.Excute("Create proc [dbo].[sp_Status_Teacher]@Teachername Nvarchar(50),@StartDate Nvarchar(50),@EndDate NVarchar(50)"+
+            this.Execute("Create proc [dbo].[sp_Status_Teacher]@Teachername Nvarchar(50),@StartDate Nvarchar(50),@EndDate NVarchar(50)"+
             ",@aa decimal(4,2),@bb decimal(4,2),@cc decimal(4,2),@dd decimal(4,2),@ee decimal(4,2),@ff decimal(4,2),@gg decimal(4,2),@hh decimal(4,2)"+
             ",@ii decimal(4,2),@jj decimal(4,2),@kk decimal(4,2),@ll decimal(4,2),@mm decimal(4,2),@nn decimal(4,2),@pp decimal(4,2),@qq decimal(4,2)"+
             "AS "+
@@ -83,7 +83,7 @@ namespace StatusTeacher
                 " Inner Join darsSub Ds" +
                 " On M.ID=Ds.mainDarsID_FK" +
                 " Where M.darsName Not like 'معدل'+'%' and n.Nomreh!=0 and N.Nomreh!=0 and N.Nomreh!=97 and N.Nomreh!=98 and N.Nomreh!=99 ";
-            this.Excute(query);
+            this.Execute(query);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// One connection object is reused by every Execute call.
         /// </summary>
-        private MessageConnection Connction=new MessageConnection();
+        private MessageConnection Connection=new MessageConnection();
         /// <summary>
         /// Opens and closes the connection around each statement. Any exception is swallowed, so a
         /// failed CREATE, for example for an object that already exists, leaves no trace.
@@ -27,7 +27,7 @@ namespace WindowsFormsApplication1
 
             try
             {
-                cmd = new SqlCommand(Query, Connction.ConnectionData);
+                cmd = new SqlCommand(Query, Connection.ConnectionData);
                 cmd.Connection.Open();
                 cmd.ExecuteNonQuery();
 

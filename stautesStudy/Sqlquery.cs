@@ -14,7 +14,7 @@ namespace stautesStudy
         /// Runs one statement on a fresh connection, opened here and closed in finally. Any
         /// exception is caught, so the caller cannot tell whether the object was created.
         /// </summary>
-        public void Excute(string query)
+        public void Execute(string query)
         {
             // getStudyConnection returns a new SqlConnection on every read, so this command owns
             // its connection.
@@ -39,7 +39,7 @@ namespace stautesStudy
         /// </summary>
         public void Udf_dars_Base()
         {
-            Excute("Create Function [dbo].[Udf_dars_Base](@Base Nvarchar(50))returns Table as Return Select distinct v.darsName From VW_Data v Where v.Base=@Base");
+            Execute("Create Function [dbo].[Udf_dars_Base](@Base Nvarchar(50))returns Table as Return Select distinct v.darsName From VW_Data v Where v.Base=@Base");
         }
         /// <summary>
         /// Creates the procedure that counts grades per teacher, lesson, Base and Class.
@@ -50,7 +50,7 @@ namespace stautesStudy
             // counted in both. decimal(4,2) bounds run from -99.99 to 99.99. The date range is
             // compared as nvarchar text, so it only holds if dates are stored in a format that
             // sorts as text. COUNT(Nomreh) skips NULL grades, while TS counts distinct students.
-            Excute("CREATE proc sp_Status_Study " +
+            Execute("CREATE proc sp_Status_Study " +
    "@Studyname Nvarchar(50)," +
       "@StartDate Nvarchar(50)," +
       "@EndDate NVarchar(50)," +
@@ -141,7 +141,7 @@ namespace stautesStudy
         {
             // The average is taken over float and then cast to decimal(20,2), so it does not
             // depend on decimal(4,2) holding the result.
-            Excute("CREATE proc  [dbo].[sp_Status_Study_RoundUP] " +
+            Execute("CREATE proc  [dbo].[sp_Status_Study_RoundUP] " +
    "@Studyname Nvarchar(50)," +
       "@StartDate Nvarchar(50)," +
       "@EndDate NVarchar(50)," +
@@ -255,7 +255,7 @@ namespace stautesStudy
 
         public void Udf_Nomreh_End()
         {
-            Excute("Create Function Udf_Nomreh_End " +
+            Execute("Create Function Udf_Nomreh_End " +
 
    "(@Studyname Nvarchar(50)," +
       "@EndDate NVarchar(50),@Base Nvarchar(50),@Class Nvarchar(50),@Tid int,@Sid int " +
@@ -267,7 +267,7 @@ namespace stautesStudy
         {
             // Udf_Nomreh_End and Udf_Karname_Sumdown must exist before this runs, because every
             // row calls them.
-            Excute("Create proc  [dbo].[sp_Status_Study_RoundUP_Pension] " +
+            Execute("Create proc  [dbo].[sp_Status_Study_RoundUP_Pension] " +
     "@Studyname Nvarchar(50)," +
        "@StartDate Nvarchar(50)," +
        "@EndDate NVarchar(50)," +
