@@ -10,7 +10,7 @@ namespace PrineLio
         {
 
             FileInfo finfo = new FileInfo(Application.StartupPath + "\\error.log");
-            if (finfo.Exists && finfo.Length >= long.Parse("204800"))
+            if (finfo.Exists && finfo.Length >= 204800)
             {
                 finfo.Delete();
             }
@@ -25,7 +25,7 @@ namespace PrineLio
         {
 
             FileInfo finfo = new FileInfo(Application.StartupPath + "\\error.log");
-            if (finfo.Exists && finfo.Length >= long.Parse("204800"))
+            if (finfo.Exists && finfo.Length >= 204800)
             {
                 finfo.Delete();
             }

@@ -143,7 +143,6 @@ namespace TransferDataBase
 
             MyDbRun myDbRun = new MyDbRun(clsStatics.serverIP, clsStatics.handle);
             myDbRun.ExecSelectCommand(cmd);
-            dvConfig = new DataView();
             dvConfig = myDbRun.DvRun;
         }
 

@@ -163,7 +163,7 @@ namespace WindowsFormsApplication1
                     // MessageConnection before Fill opens the connection.
                     sqlConnection1.ConnectionString = new MessageConnection().SimpleConnectionString;
 
-                    sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0].ToString();
+                    sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0];
                     sdaKarname.SelectCommand.Parameters["@Class"].Value = cls;
                     sdaKarname.SelectCommand.Parameters["@Name"].Value = clstStudent.Items[i].ToString();
                     sdaKarname.SelectCommand.Parameters["@Datea"].Value = pdpa.Value.ToString("YYYY/MM/dd");
@@ -216,7 +216,7 @@ namespace WindowsFormsApplication1
                 dsKarname1.Clear();
                 sqlConnection1.ConnectionString = new MessageConnection().SimpleConnectionString;
 
-                sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0].ToString();
+                sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0];
                 sdaKarname.SelectCommand.Parameters["@Class"].Value = cls;
                 sdaKarname.SelectCommand.Parameters["@Name"].Value = clstStudent.Items[e.Index].ToString();
                 sdaKarname.SelectCommand.Parameters["@Datea"].Value = pdpa.Value.ToString("YYYY/MM/dd");

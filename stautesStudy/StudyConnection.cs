@@ -8,7 +8,6 @@ namespace stautesStudy
 
         #region  StatusStudy
 
-        string _getStudyConnectionString;
         /// <summary>
         /// Windows authentication against the local SQLEXPRESS instance, catalog Mata1.
         /// </summary>
@@ -16,12 +15,10 @@ namespace stautesStudy
         {
             get 
             {
-                 _getStudyConnectionString = "Data Source=Localhost\\SQLEXPRESS;Initial Catalog=Mata1;Integrated Security=True";
-                 return _getStudyConnectionString;
+                 return "Data Source=Localhost\\SQLEXPRESS;Initial Catalog=Mata1;Integrated Security=True";
             }
 
         }
-        string _getStudyConnection;
         /// <summary>
         /// Builds a new, unopened connection on each read. The caller must open it and close it.
         /// </summary>
@@ -29,8 +26,7 @@ namespace stautesStudy
         {
             get 
             {
-                 _getStudyConnection = "Data Source=Localhost\\SQLEXPRESS;Initial Catalog=Mata1;Integrated Security=True";
-                 return new SqlConnection(_getStudyConnection);
+                 return new SqlConnection(getStudyConnectionString);
             }
 
         }
