@@ -14,21 +14,17 @@ namespace WindowsFormsApplication1
         private IContainer components = null;
 
         #region var
-        string s = "";
-        string NameSchool = string.Empty;
-        string[] sp = new String[10];
-        string[] sName = new String[2];
+        string classText = "";
+        string[] itemParts = new String[10];
+        string[] baseAndClass = new String[2];
         string NameClass = "کلاس";
-        System.Globalization.PersianCalendar p = new System.Globalization.PersianCalendar();
 
-        string pa = string.Empty;
-        string pb = string.Empty;
         string cls = "";
         public Form1()
         {
             InitializeComponent();
         }
-        MessageConnection m = new MessageConnection();
+        MessageConnection connection = new MessageConnection();
         Sql sq = new Sql();
 
         #endregion
@@ -43,18 +39,6 @@ namespace WindowsFormsApplication1
         }
         private void Form1_Load(object sender, EventArgs e)
         {
-            string ma, mb;
-            // Persian calendar month and day are zero-padded to two digits, so month 3 becomes
-            // "03" and the result has the form year/MM/dd.
-            if (p.GetMonth(DateTime.Now).ToString().Length < 2)
-            { ma = "0" + p.GetMonth(DateTime.Now).ToString(); }
-            else { ma = p.GetMonth(DateTime.Now).ToString(); }
-            if (p.GetDayOfMonth(DateTime.Now).ToString().Length < 2)
-            { mb = "0" + p.GetDayOfMonth(DateTime.Now).ToString(); }
-            else { mb = p.GetDayOfMonth(DateTime.Now).ToString(); }
-
-            // em is built here, but nothing shown reads it.
-            em = p.GetYear(DateTime.Now) + @"/" + ma + @"/" + mb;
             // Installs the report card's routines. UDF_Class_Base(), queried below, is one of the
             // StatusTeacher routines that Form2 installs.
             sq.Usp_Photo();
@@ -66,7 +50,7 @@ namespace WindowsFormsApplication1
             sq.Udf_ran_ComparativClass();
             // Each row becomes one list item prefixed with "کلاس:". The selection handler splits
             // on that colon, so the prefix and the separator must match.
-            SqlCommand cmd = new SqlCommand("Select * From UDF_Class_Base() order by 1", m.ConnectionData);
+            SqlCommand cmd = new SqlCommand("Select * From UDF_Class_Base() order by 1", connection.ConnectionData);
             cmd.Connection.Open();
             SqlDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
@@ -94,30 +78,30 @@ namespace WindowsFormsApplication1
             
             // The text after the first colon is rejoined with its colons dropped. For example,
             // "کلاس:10/2" leaves "10/2".
-            s = lstClass.SelectedItem.ToString();
-            sp = s.Split(':');
-            s = "";
-            for (int i = 1; i < sp.Length; i++)
+            classText = lstClass.SelectedItem.ToString();
+            itemParts = classText.Split(':');
+            classText = "";
+            for (int i = 1; i < itemParts.Length; i++)
             {
-                s = s + sp[i];
+                classText = classText + itemParts[i];
             }
             // The part before the first '/' is the base. Every later part is concatenated into
             // cls, so "10/2" gives base "10" and cls "2", and "10/2/b" gives cls "2b".
-            sName = s.Split('/');
-            for (int i = 1; i < sName.Length; i++)
+            baseAndClass = classText.Split('/');
+            for (int i = 1; i < baseAndClass.Length; i++)
             {
-                if (sName[i] != null)
-                    cls = cls + sName[i];
+                if (baseAndClass[i] != null)
+                    cls = cls + baseAndClass[i];
             }
-            lblClassClick.Text = NameClass + " : " + sName[0] + @"/" + cls;
+            lblClassClick.Text = NameClass + " : " + baseAndClass[0] + @"/" + cls;
             // Added before the students so that it sits at index 0. clstStudent_ItemCheck relies
             // on that position.
             clstStudent.Items.Add("چاپ همه...");
-            SqlCommand x = new SqlCommand("Usp_Name_Class", m.ConnectionData);
+            SqlCommand x = new SqlCommand("Usp_Name_Class", connection.ConnectionData);
             x.CommandType = CommandType.StoredProcedure;
             // Base and class go to the procedure as typed NVarChar(100) parameters rather than
             // being pasted into the command text.
-            x.Parameters.Add("@Base", SqlDbType.NVarChar,100).Value = sName[0];
+            x.Parameters.Add("@Base", SqlDbType.NVarChar,100).Value = baseAndClass[0];
             x.Parameters.Add("@Class", SqlDbType.NVarChar, 100).Value = cls;
             x.Connection.Open();
             SqlDataReader dr = x.ExecuteReader();
@@ -135,8 +119,6 @@ namespace WindowsFormsApplication1
 
 
         }
-        string pppb = string.Empty;
-        string pppc = string.Empty;
         /// <summary>
         /// ItemCheck fires before the check state changes, so only e.Index is used and the checked
         /// state is never read. Index 0 prints every student; any other index renders that one
@@ -145,8 +127,6 @@ namespace WindowsFormsApplication1
         private void clstStudent_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             int i;
-            pppb = pdpb.Value.ToString("YYYY/MM/dd");
-            pppc = pdpc.Value.ToString("YYYY/MM/dd");
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             Stimulsoft.Report.StiReport stiReport1 = new Stimulsoft.Report.StiReport();
             // In print-all mode each student is printed straight to the default printer, and
@@ -163,7 +143,7 @@ namespace WindowsFormsApplication1
                     // MessageConnection before Fill opens the connection.
                     sqlConnection1.ConnectionString = new MessageConnection().SimpleConnectionString;
 
-                    sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0];
+                    sdaKarname.SelectCommand.Parameters["@Base"].Value = baseAndClass[0];
                     sdaKarname.SelectCommand.Parameters["@Class"].Value = cls;
                     sdaKarname.SelectCommand.Parameters["@Name"].Value = clstStudent.Items[i].ToString();
                     sdaKarname.SelectCommand.Parameters["@Datea"].Value = pdpa.Value.ToString("YYYY/MM/dd");
@@ -216,7 +196,7 @@ namespace WindowsFormsApplication1
                 dsKarname1.Clear();
                 sqlConnection1.ConnectionString = new MessageConnection().SimpleConnectionString;
 
-                sdaKarname.SelectCommand.Parameters["@Base"].Value = sName[0];
+                sdaKarname.SelectCommand.Parameters["@Base"].Value = baseAndClass[0];
                 sdaKarname.SelectCommand.Parameters["@Class"].Value = cls;
                 sdaKarname.SelectCommand.Parameters["@Name"].Value = clstStudent.Items[e.Index].ToString();
                 sdaKarname.SelectCommand.Parameters["@Datea"].Value = pdpa.Value.ToString("YYYY/MM/dd");
@@ -255,7 +235,5 @@ namespace WindowsFormsApplication1
             Cursor.Current = System.Windows.Forms.Cursors.Default;
 
         }
-
-        string em;
     }
 }
