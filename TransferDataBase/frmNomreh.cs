@@ -19,16 +19,16 @@ namespace TransferDataBase
         {
             // Each mark pairs with the date row it was recorded on. The connection closes only
             // after the reader is fully loaded.
-            SqlCommand cmd1 = new SqlCommand("Select n.ID,n.Nomreh,d.date,n.studentID_FK,n.subDarsID_FK,d.classID_FK,d.darsID_FK,d.nomrehBaseID_FK  from Nomreh_DarsClass n Inner join DarsSabtDate d on n.darsSabtDateID_FK=d.Id", new MessageConnection().mc);
+            SqlCommand cmd = new SqlCommand("Select n.ID,n.Nomreh,d.date,n.studentID_FK,n.subDarsID_FK,d.classID_FK,d.darsID_FK,d.nomrehBaseID_FK  from Nomreh_DarsClass n Inner join DarsSabtDate d on n.darsSabtDateID_FK=d.Id", new MessageConnection().mc);
             System.Data.DataTable dt = new System.Data.DataTable();
-            cmd1.Connection.Open();
+            cmd.Connection.Open();
             try
             {
-                dt.Load(cmd1.ExecuteReader());
+                dt.Load(cmd.ExecuteReader());
             }
             finally
             {
-                cmd1.Connection.Close();
+                cmd.Connection.Close();
             }
             dataGridView1.DataSource = dt;
         }

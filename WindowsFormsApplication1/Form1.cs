@@ -97,14 +97,14 @@ namespace WindowsFormsApplication1
             // Added before the students so that it sits at index 0. clstStudent_ItemCheck relies
             // on that position.
             clstStudent.Items.Add("چاپ همه...");
-            SqlCommand x = new SqlCommand("Usp_Name_Class", connection.ConnectionData);
-            x.CommandType = CommandType.StoredProcedure;
+            SqlCommand cmd = new SqlCommand("Usp_Name_Class", connection.ConnectionData);
+            cmd.CommandType = CommandType.StoredProcedure;
             // Base and class go to the procedure as typed NVarChar(100) parameters rather than
             // being pasted into the command text.
-            x.Parameters.Add("@Base", SqlDbType.NVarChar,100).Value = baseAndClass[0];
-            x.Parameters.Add("@Class", SqlDbType.NVarChar, 100).Value = cls;
-            x.Connection.Open();
-            SqlDataReader dr = x.ExecuteReader();
+            cmd.Parameters.Add("@Base", SqlDbType.NVarChar,100).Value = baseAndClass[0];
+            cmd.Parameters.Add("@Class", SqlDbType.NVarChar, 100).Value = cls;
+            cmd.Connection.Open();
+            SqlDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
                 
@@ -115,7 +115,7 @@ namespace WindowsFormsApplication1
 
             }
             dr.Close();
-            x.Connection.Close();
+            cmd.Connection.Close();
 
 
         }

@@ -12,20 +12,16 @@ public class UserDefinedFunctions
     {
         PersianCalendar pd = new PersianCalendar();
 
-        string scProsY = pd.GetYear(d).ToString();
-        string scProsM = pd.GetMonth(d).ToString();
-        string scProsD = pd.GetDayOfMonth(d).ToString();
+        string year = pd.GetYear(d).ToString();
+        string month = pd.GetMonth(d).ToString();
+        string day = pd.GetDayOfMonth(d).ToString();
 
-        string PersianDate;
+        if (month.Length == 1)
+            month = "0" + month;
 
-        if (scProsM.Length == 1)
-            scProsM = "0" + scProsM;
+        if (day.Length == 1)
+            day = "0" + day;
 
-        if (scProsD.Length == 1)
-            scProsD = "0" + scProsD;
-
-        PersianDate = string.Format("{0}/{1}/{2}", scProsY, scProsM, scProsD);
-
-        return PersianDate;
+        return string.Format("{0}/{1}/{2}", year, month, day);
     }
 };
